@@ -3,7 +3,7 @@ using WindControls;
 namespace USBToolLite
 {
     /// <summary>
-    /// GetFileFilter returns "cx52860m", which differs from the class name.
+    /// GetFileFilter returns "cx52760m", the name ICNameManager gives CX52760M files.
     /// </summary>
     public class DeviceFile_CX52760M : DeviceFile
     {
@@ -16,7 +16,7 @@ namespace USBToolLite
         }
         public override string[] GetFileFilter()
         {
-            return new string[] { "cx52860m" };
+            return new string[] { "cx52760m" };
         }
 
         /// <summary>

@@ -84,7 +84,7 @@ namespace USBToolLite
             }
             else
             {
-                FileHeader fileHeader = new FileHeader(fileBytes);
+                UpgradeFileHeader fileHeader = new UpgradeFileHeader(fileBytes);
                 if (fileHeader.Valid)
                 {
                 }

@@ -1,0 +1,9 @@
+namespace WindControls
+{
+    public enum CXFILE_TYPE
+    {
+        Keyboard,
+        Mouse,
+        Dongle
+    }
+}

@@ -1,0 +1,7 @@
+namespace GraphicsHelper
+{
+    public enum RoundStyle
+    {
+        All
+    }
+}

@@ -1,0 +1,7 @@
+namespace StringHelper
+{
+    public enum TextAlignment
+    {
+        Center
+    }
+}

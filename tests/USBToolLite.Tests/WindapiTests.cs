@@ -1,0 +1,16 @@
+using System.Runtime.InteropServices;
+using Xunit;
+
+namespace USBToolLite.Tests
+{
+    public class WindapiTests
+    {
+        [Fact]
+        public void HidapiInitsAndTellsItsVersion()
+        {
+            Assert.Equal(0, Windapi.hid_init());
+            Assert.Matches(@"^\d+\.\d+\.\d+", Marshal.PtrToStringAnsi(Windapi.hid_version_str()));
+            Windapi.hid_exit();
+        }
+    }
+}
