@@ -40,9 +40,7 @@ namespace USBToolLite
                 case CXFILE_TYPE.Dongle:
                     FileType = CXFILE_TYPE.Dongle;
                     bootEndPoints.Add(new string[] { "vid_3554&pid_f40f&mi_01&col01", "vid_3554&pid_f40f&mi_01&col02" });
-                    // This normal pair uses col05 for input and col07 for output, unlike the
-                    // col05/col05 suffixes set in the constructor.
-                    normalEndPoints.Add(new string[] { "vid_3554&pid_fa7c&mi_01&col05", "vid_3554&pid_fa7c&mi_01&col07" });
+                    normalEndPoints.Add(new string[] { "vid_3554&pid_fa7c&mi_01&col05", "vid_3554&pid_fa7c&mi_01&col05" });
                     break;
             }
         }

@@ -127,11 +127,16 @@ namespace USBToolLite
         #region Other Function
 
         /// <summary>
-        /// Copies only the first node of the list.
+        /// Copies only the first node of the list. When no device matches, returns an empty
+        /// DeviceInfo whose Path is null.
         /// </summary>
         public static DeviceInfo hidEnumerate(ushort vendor_id, ushort product_id)
         {
             IntPtr deviceInfoNodePtr = hid_enumerate(vendor_id, product_id);
+            if (deviceInfoNodePtr == IntPtr.Zero)
+            {
+                return new DeviceInfo();
+            }
             // Marshalling copies the string fields into managed strings, so they stay valid after
             // the free below. Next does not stay valid.
             DeviceInfo deviceInfo = (DeviceInfo)Marshal.PtrToStructure(deviceInfoNodePtr, typeof(DeviceInfo));

@@ -22,6 +22,10 @@ namespace USBToolLite.Tests
             Assert.Equal(new[] { new[] { "vid_3554&pid_fa7c&mi_01&col05", "vid_3554&pid_fa7c&mi_01&col05" } }, deviceFile.normalEndPoints);
 
             Assert.Equal(new[] { "cx52760m" }, new DeviceFile_CX52760M("CX52760M", "cx52760m_v1", new byte[0]).GetFileFilter());
+
+            DeviceFile_CX52660N4 n4 = new DeviceFile_CX52660N4("CX52660N4", "cx52660n4_v1", new byte[0]);
+            n4.SetFileType(CXFILE_TYPE.Dongle);
+            Assert.Equal(new[] { new[] { "vid_3554&pid_fa7c&mi_01&col05", "vid_3554&pid_fa7c&mi_01&col05" } }, n4.normalEndPoints);
         }
 
         [Fact]

@@ -10,6 +10,7 @@ namespace USBToolLite.Tests
         {
             Assert.Equal(0, Windapi.hid_init());
             Assert.Matches(@"^\d+\.\d+\.\d+", Marshal.PtrToStringAnsi(Windapi.hid_version_str()));
+            Assert.Null(Windapi.hidEnumerate(0x3554, 0xfffe).Path);
             Windapi.hid_exit();
         }
     }
