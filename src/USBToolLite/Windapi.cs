@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using NRF54H20Upgrade.hidapi;
-using USBToolLite;
 
 namespace USBToolLite
 {

@@ -16,12 +16,12 @@ namespace USBUpdateLite
             NormalInputEndPoint = "&mi_01&col05";
             NormalOutputEndPoint = "&mi_01&col05";
 
-            USBToolLite.UpgradeFileHeader upgradeFileHeader;
+            UpgradeFileHeader upgradeFileHeader;
             // The upgrade file is split only when a header is found; otherwise upgradeFile keeps
             // whatever the base constructor left.
             if (DeviceFile.GetUpgradeFileHeader(sourceFile, out upgradeFileHeader))
             {
-                upgradeFile = USBToolLite.UsbUpgradeFile.SplitFromUpgradeFile(sourceFile, 0);
+                upgradeFile = UsbUpgradeFile.SplitFromUpgradeFile(sourceFile, 0);
             }
         }
         public override string[] GetFileFilter()

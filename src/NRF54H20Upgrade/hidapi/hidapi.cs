@@ -1,9 +1,5 @@
 using System;
-using System.Net.NetworkInformation;
 using System.Runtime.InteropServices;
-using System.Security.Cryptography;
-using System.Security.Policy;
-using static System.Net.Mime.MediaTypeNames;
 
 namespace NRF54H20Upgrade.hidapi
 {
