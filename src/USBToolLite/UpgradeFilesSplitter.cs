@@ -32,7 +32,7 @@ namespace USBToolLite
                         {
                             break;
                         }
-                        name += ((char)fileBytes[i]).ToString();
+                        name += (char)fileBytes[i];
                     }
                 }
             }
@@ -42,8 +42,7 @@ namespace USBToolLite
         private int GetFileLength(byte[] fileBytes, int startIndex)
         {
             // Little-endian 32-bit length: bytes 10 00 00 00 give 16.
-            int len = fileBytes[startIndex] | fileBytes[startIndex + 1] << 8 | fileBytes[startIndex + 2] << 16 | fileBytes[startIndex + 3] << 24;
-            return len;
+            return fileBytes[startIndex] | fileBytes[startIndex + 1] << 8 | fileBytes[startIndex + 2] << 16 | fileBytes[startIndex + 3] << 24;
         }
 
         private byte[] GetSplitFileBytes(byte[] fileBytes, int fileId)
@@ -84,10 +83,6 @@ namespace USBToolLite
             }
             else
             {
-                UpgradeFileHeader fileHeader = new UpgradeFileHeader(fileBytes);
-                if (fileHeader.Valid)
-                {
-                }
                 // An image for another chip is added twice unchanged, so callers still see two
                 // entries.
                 fileList.Add(fileBytes);

@@ -18,8 +18,7 @@ namespace USBToolLite.Log
         /// </summary>
         public void Add(byte[] bytes)
         {
-            var list = ToHexString(bytes);
-            fileList.AddRange(list.ToArray());
+            fileList.AddRange(ToHexString(bytes));
         }
 
         public void Add(string text)
